@@ -89,6 +89,7 @@ namespace renlevik
             // bwsSave
             // 
             this.bwsSave.BackgroundImage = Personal_Archive.Properties.Resources.gorny_panel;
+            this.bwsSave.Enabled = false;
             this.bwsSave.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.bwsSave.Font = new System.Drawing.Font("Tahoma", 9F);
             this.bwsSave.ForeColor = System.Drawing.Color.White;

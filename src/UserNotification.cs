@@ -161,7 +161,11 @@ namespace renlevik
 
             // Opens the system's default mail handler with the message filled in; nothing is sent
             // from here.
-            Process.Start(sMailToLink);
+            // Mono's shell execute can't open a URL, so there the desktop's xdg-open gets it.
+            if (Type.GetType("Mono.Runtime") == null)
+                Process.Start(sMailToLink);
+            else
+                Process.Start("xdg-open", "\"" + sMailToLink + "\"");
             this.DialogResult = DialogResult.OK;
         }
 
