@@ -33,8 +33,6 @@ namespace renlevik
             MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
-            RightToLeft = Program.rightLeft;
-            RightToLeftLayout = Program.rightLeft == RightToLeft.Yes;
         }
 
         public static DialogResult Show(AIMsgIcons icon, string sText, AIMsgButtons buttons)
