@@ -88,7 +88,7 @@ namespace renlevik
             {
                 tbxConfirmPassword.Enabled = false;
             }
-            if (tbxConfirmPassword.Text.Length > 0 && tbxPassword.Text != tbxConfirmPassword.Text)
+            if (!tbxConfirmPassword.Enabled || tbxPassword.Text != tbxConfirmPassword.Text)
             {
                 bwsSave.Enabled = false;
             }
@@ -332,6 +332,7 @@ namespace renlevik
             // bwsSave
             // 
             this.bwsSave.BackgroundImage = global::Personal_Archive.Properties.Resources.gorny_panel;
+            this.bwsSave.Enabled = false;
             this.bwsSave.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.bwsSave.Font = new System.Drawing.Font("Tahoma", 9F);
             this.bwsSave.ForeColor = System.Drawing.Color.White;

@@ -90,6 +90,7 @@ namespace renlevik
 				tbxOrganization.Text = dbEdit.dtTable.Rows[0].ItemArray[2].ToString();
 			}
 			catch{}
+            dbEdit.Dispose();
         }
         //------------------------------------------------------------------------
         private void LoadLang()
@@ -129,7 +130,7 @@ namespace renlevik
             }
             else { tbxConfirmPassword.Enabled = false; }
 
-            if (tbxConfirmPassword.Text.Length > 0 && tbxPassword.Text != tbxConfirmPassword.Text)
+            if (tbxPassword.Text != tbxConfirmPassword.Text)
             {
                 bwsSave.Enabled = false;
             }
@@ -153,7 +154,7 @@ namespace renlevik
         {
             DataBase dbEdit = new DataBase(DB.sServerName + ":" + DB.sDirectory + "USERGROUP", DataBase.DataBaseType.UserGroup);
             // Edit password page
-            if (tmTabControl.SelectedIndex == 0)
+            if (tmTabControl.SelectedIndex == 0 && tbxConfirmPassword.Enabled)
             {
                 string sOldPassword = HashPassword.getMd5Hash(tbxCurrentPassword.Text);
                 string sNewPassword = HashPassword.getMd5Hash(tbxPassword.Text);

@@ -38,6 +38,7 @@ namespace renlevik
             {
                 lGroups.Add(dRow[0].ToString());
             }
+            dbPerm.Dispose();
 
             //Formulare gridov
             DataGridViewCellStyle dgvStyle2 = new DataGridViewCellStyle();
@@ -104,12 +105,14 @@ namespace renlevik
             dbUsers.SelectRows("USERTABLE.LOGIN, USERTABLE.NAME, USERTABLE.EMAIL, USERTABLE.ORGANIZATION, USER_GROUP.GROUP_ID", "USERTABLE INNER JOIN USER_GROUP ON USERTABLE.LOGIN=USER_GROUP.USER_LOGIN");
             // Index of the next grid row; it only advances when a user is shown.
             int i = 0;
+            List<string> lShown = new List<string>();
             foreach (System.Data.DataRow row in dbUsers.dtTable.Rows)
             {
                 // The join gives one row per membership, so a user in two permitted groups is
-                // added twice.
-                if (lGroups.Contains(row[4].ToString()))
+                // shown only for the first.
+                if (lGroups.Contains(row[4].ToString()) && !lShown.Contains(row[0].ToString()))
                 {
+                    lShown.Add(row[0].ToString());
                     this.dgvUsers.Rows.Add();
                     this.dgvUsers.Rows[i].Cells[1].Value = row[0].ToString();
                     this.dgvUsers.Rows[i].Cells[2].Value = row[1].ToString();
@@ -118,6 +121,7 @@ namespace renlevik
                     i++;
                 }
             }
+            dbUsers.Dispose();
 
         }
 
@@ -144,7 +148,7 @@ namespace renlevik
             {
                 // Takes the text after the first colon, e.g. "srv:/data/arch.fdb" gives
                 // "/data/arch.fdb"; a path without a colon throws and falls back to "Unknown".
-                sName = DBName.sDBPath.Split(':')[1];
+                sName = DBName.sDBPath.Split(new char[] { ':' }, 2)[1];
             }
             catch
             {
@@ -157,7 +161,8 @@ namespace renlevik
             }
 
             string sBody = DataLang.SelectLang("Notification", "EmailBody1") + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss") + DataLang.SelectLang("Notification", "EmailBody2") + sName + DataLang.SelectLang("Notification", "EmailBody3") + documentID + DataLang.SelectLang("Notification", "EmailBody4") + documentName + DataLang.SelectLang("Notification", "EmailBody5") + documentType + DataLang.SelectLang("Notification", "EmailBody6") + documentID + DataLang.SelectLang("Notification", "EmailBody7");
-            string sMailToLink = "mailto:" + sEmails + "?subject=" + DataLang.SelectLang("Notification", "EmailSubject") + "&" + "body=" + sBody;
+            // Subject and body are percent-encoded, so "&", "#" or a line break in them stays text.
+            string sMailToLink = "mailto:" + sEmails + "?subject=" + Uri.EscapeDataString(DataLang.SelectLang("Notification", "EmailSubject")) + "&" + "body=" + Uri.EscapeDataString(sBody);
 
             // Opens the system's default mail handler with the message filled in; nothing is sent
             // from here.

@@ -90,19 +90,22 @@ namespace Archive.Tests
             using (UserNotification form = new UserNotification(binder))
             {
                 form.documentID = "42";
-                form.documentName = "Lease.pdf";
+                form.documentName = "Lease & terms #2.pdf";
                 form.documentType = "PDF";
                 form.Show();
                 DataGridView grid = Find<DataGridView>(form, "dgvUsers");
-                Assert.Equal(new[] { ticked, twice, twice }.OrderBy(login => login), grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells["USER"].Value).OrderBy(login => login));
+                Assert.Equal(new[] { ticked, twice }.OrderBy(login => login), grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells["USER"].Value).OrderBy(login => login));
                 DataGridViewRow tickedRow = grid.Rows.Cast<DataGridViewRow>().First(row => (string)row.Cells["USER"].Value == ticked);
                 Assert.Equal(new object[] { "Name " + ticked, "ticked@example.com", "ACME" }, new[] { tickedRow.Cells[2].Value, tickedRow.Cells[3].Value, tickedRow.Cells[4].Value });
                 Tick(grid, ticked);
                 Click(form, "bwsSave");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
-            Assert.Matches("^mailto:ticked@example.com;\\?subject=New document in the archive&body=On \\d\\d\\.\\d\\d\\.\\d{4} \\d\\d:\\d\\d:\\d\\d a document was added to the archive "
-                + DBName.sDBPath.Split(':')[1] + "\\. Document ID: 42, name: Lease\\.pdf, type: PDF\\. Find it in the archive by its ID 42\\.$", ReadLink(linkLog));
+            string[] link = ReadLink(linkLog).Split('?', '&', '#');
+            Assert.Equal(new[] { "mailto:ticked@example.com;", "subject=New document in the archive" }, link.Take(2).Select(Uri.UnescapeDataString));
+            Assert.Equal(3, link.Length);
+            Assert.Matches("^body=On \\d\\d\\.\\d\\d\\.\\d{4} \\d\\d:\\d\\d:\\d\\d a document was added to the archive "
+                + DBName.sDBPath.Split(':')[1] + "\\. Document ID: 42, name: Lease & terms #2\\.pdf, type: PDF\\. Find it in the archive by its ID 42\\.$", Uri.UnescapeDataString(link[2]));
         }
 
         [Fact]

@@ -51,8 +51,10 @@ namespace Archive.Tests
                 form.Show();
                 TextBox confirm = Find<TextBox>(form, "tbxConfirmPassword");
                 Button save = Find<Button>(form, "bwsSave");
+                Assert.False(save.Enabled);
                 Type(form, "tbxPassword", "abc");
                 Assert.False(confirm.Enabled);
+                Assert.False(save.Enabled);
                 Type(form, "tbxPassword", "abcd");
                 Assert.True(confirm.Enabled);
                 Type(form, "tbxConfirmPassword", "abce");
@@ -92,6 +94,12 @@ namespace Archive.Tests
                 form.sUserName = login;
                 form.Show();
                 Find<TabControl>(form, "tmTabControl").SelectedIndex = 0;
+                // No new password: Save changes nothing, and an unconfirmed one turns it off.
+                Type(form, "tbxCurrentPassword", "oldpass");
+                Click(form, "bwsSave");
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                Type(form, "tbxPassword", "abc");
+                Assert.False(Find<Button>(form, "bwsSave").Enabled);
                 Type(form, "tbxCurrentPassword", "wrong");
                 Type(form, "tbxPassword", "newpass1");
                 Type(form, "tbxConfirmPassword", "newpass1");
