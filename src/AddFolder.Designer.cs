@@ -51,7 +51,7 @@ namespace renlevik
             // 
             this.lName.AutoSize = true;
             this.lName.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.lName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(61)))), ((int)(((byte)(92)))));
+            this.lName.ForeColor = System.Drawing.Color.FromArgb(46, 61, 92);
             this.lName.Location = new System.Drawing.Point(5, 18);
             this.lName.Name = "lName";
             this.lName.Size = new System.Drawing.Size(42, 14);
@@ -137,7 +137,7 @@ namespace renlevik
             // 
             this.AcceptButton = this.bwsAccept;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(234)))), ((int)(((byte)(234)))));
+            this.BackColor = System.Drawing.Color.FromArgb(235, 234, 234);
             this.CancelButton = this.bwsCancel;
             this.ClientSize = new System.Drawing.Size(274, 127);
             this.Controls.Add(this.scIconSelect);

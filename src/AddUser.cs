@@ -178,7 +178,7 @@ namespace renlevik
             // 
             this.lblLogin.AutoSize = true;
             this.lblLogin.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.lblLogin.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(61)))), ((int)(((byte)(92)))));
+            this.lblLogin.ForeColor = System.Drawing.Color.FromArgb(46, 61, 92);
             this.lblLogin.Location = new System.Drawing.Point(27, 21);
             this.lblLogin.Name = "lblLogin";
             this.lblLogin.Size = new System.Drawing.Size(40, 13);
@@ -220,7 +220,7 @@ namespace renlevik
             // lblConfirmPassword
             // 
             this.lblConfirmPassword.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.lblConfirmPassword.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(61)))), ((int)(((byte)(92)))));
+            this.lblConfirmPassword.ForeColor = System.Drawing.Color.FromArgb(46, 61, 92);
             this.lblConfirmPassword.Location = new System.Drawing.Point(27, 101);
             this.lblConfirmPassword.Name = "lblConfirmPassword";
             this.lblConfirmPassword.Size = new System.Drawing.Size(102, 29);
@@ -231,7 +231,7 @@ namespace renlevik
             // 
             this.lblPassword.AutoSize = true;
             this.lblPassword.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.lblPassword.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(61)))), ((int)(((byte)(92)))));
+            this.lblPassword.ForeColor = System.Drawing.Color.FromArgb(46, 61, 92);
             this.lblPassword.Location = new System.Drawing.Point(27, 61);
             this.lblPassword.Name = "lblPassword";
             this.lblPassword.Size = new System.Drawing.Size(64, 13);
@@ -249,7 +249,7 @@ namespace renlevik
             // lblName
             // 
             this.lblName.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.lblName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(61)))), ((int)(((byte)(92)))));
+            this.lblName.ForeColor = System.Drawing.Color.FromArgb(46, 61, 92);
             this.lblName.Location = new System.Drawing.Point(27, 141);
             this.lblName.Name = "lblName";
             this.lblName.Size = new System.Drawing.Size(90, 31);
@@ -268,7 +268,7 @@ namespace renlevik
             // 
             this.lblEmail.AutoSize = true;
             this.lblEmail.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.lblEmail.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(61)))), ((int)(((byte)(92)))));
+            this.lblEmail.ForeColor = System.Drawing.Color.FromArgb(46, 61, 92);
             this.lblEmail.Location = new System.Drawing.Point(27, 181);
             this.lblEmail.Name = "lblEmail";
             this.lblEmail.Size = new System.Drawing.Size(40, 13);
@@ -287,7 +287,7 @@ namespace renlevik
             // 
             this.lblOrganization.AutoSize = true;
             this.lblOrganization.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.lblOrganization.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(61)))), ((int)(((byte)(92)))));
+            this.lblOrganization.ForeColor = System.Drawing.Color.FromArgb(46, 61, 92);
             this.lblOrganization.Location = new System.Drawing.Point(27, 221);
             this.lblOrganization.Name = "lblOrganization";
             this.lblOrganization.Size = new System.Drawing.Size(82, 13);
@@ -369,7 +369,7 @@ namespace renlevik
             // 
             this.lblTypeLogin.AutoSize = true;
             this.lblTypeLogin.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.lblTypeLogin.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(46)))), ((int)(((byte)(61)))), ((int)(((byte)(92)))));
+            this.lblTypeLogin.ForeColor = System.Drawing.Color.FromArgb(46, 61, 92);
             this.lblTypeLogin.Location = new System.Drawing.Point(26, 3);
             this.lblTypeLogin.Name = "lblTypeLogin";
             this.lblTypeLogin.Size = new System.Drawing.Size(146, 13);
@@ -380,7 +380,7 @@ namespace renlevik
             // 
             this.AcceptButton = this.bwsSave;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(234)))), ((int)(((byte)(234)))));
+            this.BackColor = System.Drawing.Color.FromArgb(235, 234, 234);
             this.CancelButton = this.bwsCancel;
             this.ClientSize = new System.Drawing.Size(327, 335);
             this.Controls.Add(this.lblTypeLogin);
